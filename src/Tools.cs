@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.ServiceModel;
+using Jallevex.Server.Client.WinService;
+using System.ServiceModel.Channels;
+using System.Windows.Forms;
+using System.Security.Cryptography.X509Certificates;
+using System.Net.Security;
+
+namespace Jallevex.Server.Manager
+{
+    internal static class Tools
+    {
+        internal static string BuildConnectionString(string server, string database,
+            string userId, string password, decimal timeout)
+        {
+            string res = string.Format("Data Source='{0}';Initial Catalog='{1}';Integrated Security=True", 
+                server, database);
+            // A non-null userId switches to SQL authentication and drops Integrated Security.
+            if (userId != null)
+                res = string.Format("Data Source='{0}';Initial Catalog='{1}';Persist Security Info=True;User ID='{2}';Password='{3}'",
+                    server, database, userId, password);
+            // A timeout of 15 adds "; Connect Timeout=15"; zero or less keeps the provider
+            // default.
+            if (timeout > 0)
+                res = res + String.Format("; Connect Timeout={0}", timeout);
+            return res;
+        }
+        
+        internal static string GetFromConnectionString(string partName, string connectionString)
+        {
+            if(string.IsNullOrEmpty(connectionString))
+                return "";
+            string[] parts = connectionString.Split(';');
+            foreach (string part in parts)
+                if (part.Trim().ToLower().StartsWith(partName.ToLower()))
+                    return GetValue(part);
+            return "";
+        }
+
+        private static string GetValue(string part)
+        {
+            // Only the text between the first and second '=' is kept, so a value containing '=' is
+            // cut short.
+            string[] valPart = part.Split('=');
+            if (valPart.Length < 2)
+                return "";
+            string val = valPart[1].Trim();
+            if (val.StartsWith("'"))
+                val = val.Remove(0, 1);
+            if (val.EndsWith("'"))
+                val = val.Remove(val.Length - 1, 1);
+            return val;
+        }
+
+        internal static object ParsePropertyValue(bool takeValueFromParent, PropertyType type, string value)
+        {
+            if (!takeValueFromParent)
+                switch (type)
+                {
+                    case PropertyType.Decimal:
+                        if (string.IsNullOrEmpty(value))
+                            return 0;
+                        return decimal.Parse(value);
+                    case PropertyType.Integer:
+                        if (string.IsNullOrEmpty(value))
+                            return (int)0;
+                        return int.Parse(value);
+                    case PropertyType.Boolean:
+                        if (string.IsNullOrEmpty(value))
+                            return (bool)false;
+                        return bool.Parse(value);
+                    case PropertyType.List:
+                        return (string)value;
+                    // A value TryParse cannot read yields DateTime.MinValue, not the Now set
+                    // above, since TryParse writes its out argument on failure.
+                    case PropertyType.Date:
+                        DateTime dt = DateTime.Now;
+                        DateTime.TryParse(value, out dt);
+                        return (DateTime)dt;
+                    case PropertyType.DateTime:
+                        DateTime dtm = DateTime.Now;
+                        DateTime.TryParse(value, out dtm);
+                        return (DateTime)dtm;
+                }
+            // With takeValueFromParent set, or for a type with no case above (Text, Password,
+            // Folder, File), the raw string is returned, and an empty string becomes null.
+            if (value == "")
+                return null;
+            else
+                return (string)value;
+        }
+    }
+}
