@@ -35,7 +35,8 @@ namespace Jallevex.Server.Manager {
 
             if (jobs == null) {
                 jobs = new DataTable();
-                jobs.Columns.Add("cState", typeof(Image));
+                // Bitmap, not Image: Mono makes an image column only for a Bitmap column.
+                jobs.Columns.Add("cState", typeof(Bitmap));
                 jobs.Columns.Add("cName", typeof(string));
                 jobs.Columns.Add("cLastRun", typeof(DateTime));
                 jobs.Columns.Add("cNextRun", typeof(DateTime));

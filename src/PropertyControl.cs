@@ -110,7 +110,7 @@ namespace Jallevex.Server.Manager
         void fromParentCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             if (!fromParentCheckBox.Checked)
-                SetPropertyEditorByType(origPropertyType, null);
+                SetPropertyEditorByType(origPropertyType, null, items);
             else
             {
                 SetParentPropertyValue(null);

@@ -76,6 +76,143 @@ namespace Jallevex.Server.Client.WinService {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         DateTime = 9,
     }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Job", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+    public partial class Job : System.Runtime.Serialization.IExtensibleDataObject {
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Jallevex.Server.Client.WinService.Job.JobStatus Status { get; set; }
+        
+        [System.Runtime.Serialization.DataContractAttribute(Name="Job.JobStatus", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+        public enum JobStatus : int {
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Idle = 0,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Running = 1,
+        }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="JobStatusInfo", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+    public partial class JobStatusInfo {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Jallevex.Server.Client.WinService.Job.JobStatus Status { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> LastRunExecuted { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> NextRun { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> LastWarning { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> LastError { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Schedule", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+    public partial class Schedule {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsDisabled { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Jallevex.Server.Client.WinService.Schedule.ScheduleType Type { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime StartTime { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime EndTime { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Interval { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Jallevex.Server.Client.WinService.Schedule.EIntervalType IntervalType { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int[] DaysOfWeek { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] HoursAndMinutes { get; set; }
+        
+        [System.Runtime.Serialization.DataContractAttribute(Name="Schedule.ScheduleType", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+        public enum ScheduleType : int {
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Once = 0,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Each = 1,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            OnTime = 2,
+        }
+        
+        [System.Runtime.Serialization.DataContractAttribute(Name="Schedule.EIntervalType", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+        public enum EIntervalType : int {
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Second = 0,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Minute = 1,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Hour = 2,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Day = 3,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Week = 4,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Month = 5,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Year = 6,
+        }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="StepPlan", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+    public partial class StepPlan {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PlanAsXml { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="ServerSettings", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+    public partial class ServerSettings {
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="AddInDefinition", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+    public partial class AddInDefinition {
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="IdInfo", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+    public partial class IdInfo {
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="LogDetail", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+    public partial class LogDetail {
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="LogJobRun", Namespace="http://schemas.datacontract.org/2004/07/Jallevex.Server.Interfaces")]
+    public partial class LogJobRun {
+    }
 }
 namespace Jallevex.Server.Client.WinService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
