@@ -240,6 +240,8 @@ namespace Jallevex.Server.Manager {
             {
                 if (selectedIndex >= jobDataGridView.Rows.Count)
                     selectedIndex = jobDataGridView.Rows.Count - 1;
+                // Mono keeps the row of the current cell selected too, though MultiSelect is off.
+                jobDataGridView.ClearSelection();
                 jobDataGridView.Rows[selectedIndex].Selected = true;
                 // The old scroll position is restored only if it still fits the new row count.
                 if (scrollingIndex > -1 && scrollingIndex < jobDataGridView.Rows.Count)

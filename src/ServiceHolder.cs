@@ -2,6 +2,7 @@ using Jallevex.Server.Client.WinService;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.Threading;
 
 namespace Jallevex.Server.Manager {
     /// <summary>
@@ -11,23 +12,23 @@ namespace Jallevex.Server.Manager {
     public class ServiceHolder {
         public static readonly ServiceHolder Instance = new ServiceHolder();
 
-        ChannelFactory<IService> factory = new ChannelFactory<IService>("WinService.IService");
-        IService service = null;
+        IService service = new ChannelFactory<IService>("WinService.IService").CreateChannel();
 
         public event ServerCallErrorHandler ServerCallError;
 
         T Call<T>(string methodName, Func<IService, T> call) where T : class {
+            // Mono's HTTP client ends a call on the caller's synchronization context, which the UI
+            // thread waiting for the reply never runs, so the call is made without one.
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             try {
-                if (service == null)
-                    service = factory.CreateChannel();
                 return call(service);
             } catch (Exception ex) {
-                // A failed channel can't be used again, so the next call makes a new one.
-                ((ICommunicationObject)service).Abort();
-                service = null;
                 if (ServerCallError != null)
                     ServerCallError(ex, methodName);
                 return null;
+            } finally {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 

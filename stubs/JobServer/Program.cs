@@ -30,7 +30,7 @@ namespace Jallevex.Server.Stub
         PropertyType[] GetPropertyTypes();
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
     public class JobServer : IJobServer
     {
         readonly List<Job> jobs = new List<Job>();
