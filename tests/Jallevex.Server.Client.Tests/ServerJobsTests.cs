@@ -120,7 +120,7 @@ namespace Jallevex.Server.Manager.Tests
             Copy(dialog => Ui.Click(dialog, "okButton"));
 
             Job copy = SelectedJob();
-            Assert.Equal(1, grid.SelectedRows.Count);
+            Assert.Single(grid.SelectedRows);
             Assert.Equal("Kopie Záloha#", copy.Name);
             Assert.NotEqual(BackupId, copy.Id);
             Assert.Equal(new string[] { "Import#", "Kopie Záloha#", "Záloha#" }, ServiceHolder.Instance.GetJobList().Select(x => x.Name).Where(x => x.EndsWith("#")).OrderBy(x => x));
@@ -178,7 +178,7 @@ namespace Jallevex.Server.Manager.Tests
             {
                 control.Initialize();
 
-                Assert.Equal(0, Ui.Find<DataGridView>(control, "jobDataGridView").Rows.Count);
+                Assert.Empty(Ui.Find<DataGridView>(control, "jobDataGridView").Rows);
                 Assert.Contains("GetJobList", methods);
             }
             ServiceHolder.Instance.ServerCallError -= handler;
