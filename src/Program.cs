@@ -17,7 +17,7 @@ namespace Jallevex.Server.Manager {
             form.Text = "Správa úloh";
             form.ClientSize = jobManagementControl.Size;
             form.Controls.Add(jobManagementControl);
-            // The grid makes its columns only once the control is on a shown window.
+            // The grid makes its columns only once the control is on a window with a binding context.
             form.Load += delegate { jobManagementControl.Initialize(); };
             Application.Run(form);
         }
