@@ -26,7 +26,8 @@ namespace Jallevex.Server.Manager {
         {
             jobEditControl.Initialize();
             jobEditControl.JobRunned += new JobHandler( jobEditControl_JobRunned);
-            jobStatusesTimer = new System.Windows.Forms.Timer();
+            // Held by components, so disposing the control stops and disposes the timer.
+            jobStatusesTimer = new System.Windows.Forms.Timer(components);
             // Statuses are polled once per second; being a Forms timer, ticks run on the UI
             // thread.
             jobStatusesTimer.Interval = 1000;
@@ -305,6 +306,7 @@ namespace Jallevex.Server.Manager {
                     RefreshAllJobs(copyForm.Id);
                     copiedJob = null;
                 }
+                copyForm.Dispose();
             }
         }
     }

@@ -121,6 +121,8 @@ namespace Jallevex.Server.Manager {
         }
 
         public void ResetControl() {
+            foreach (Control ctrl in this.propertyFlowLayoutPanel.Controls.Cast<Control>().ToArray())
+                ctrl.Dispose();
             this.propertyFlowLayoutPanel.Controls.Clear();
         }
 

@@ -60,10 +60,10 @@ namespace Jallevex.Server.Manager
                 if (plan.StartTime > eachFromTimePicker.MinDate )eachFromTimePicker.Value = plan.StartTime;
                 if (plan.EndTime > eachThruDatePicker.MinDate )eachThruDatePicker.Value = plan.EndTime;
                 if (plan.EndTime > eachThruTimePicker.MinDate )eachThruTimePicker.Value = plan.EndTime;
-                // The up-down keeps its default Maximum, since the designer does not set one. An
-                // interval at or above that limit is re-expressed in a larger unit so it fits.
+                // An interval in seconds of 100 or more is re-expressed in the largest unit that
+                // divides it evenly; intervals in other units are shown as they are.
                 // This overwrites Interval and IntervalType on the passed-in plan.
-                if (plan.Interval >= this.intervalNumericUpDown.Maximum)
+                if (plan.IntervalType == Schedule.EIntervalType.Second && plan.Interval >= 100)
                 {
                     Schedule.EIntervalType intervalType;
                     plan.Interval = ParseInterval(plan.Interval, out intervalType);
@@ -241,9 +241,9 @@ namespace Jallevex.Server.Manager
         /// <summary>
         /// Rewrites a count of seconds in the largest whole unit up to weeks, and returns the count
         /// in that unit. Each step divides the running count, but its threshold tests the original
-        /// seconds. For example, 1209600 s becomes 20160 min, then 336 h, then 14 days, then 2
-        /// weeks. 90 s stays 90 seconds because 90 is not divisible by 60. Months and years are
-        /// never produced.
+        /// seconds, and the day and week steps apply only after the step before them. For example,
+        /// 1209600 s becomes 20160 min, then 336 h, then 14 days, then 2 weeks. 90 s stays 90
+        /// seconds because 90 is not divisible by 60. Months and years are never produced.
         /// </summary>
         private int ParseInterval(int seconds, out Schedule.EIntervalType intervalType)
         {
@@ -260,12 +260,12 @@ namespace Jallevex.Server.Manager
                 intervalType = Schedule.EIntervalType.Hour;
                 n = n / 60;
             }
-            if (seconds > 86399 && n % 24 == 0)
+            if (seconds > 86399 && intervalType == Schedule.EIntervalType.Hour && n % 24 == 0)
             {
                 intervalType = Schedule.EIntervalType.Day;
                 n = n / 24;
             }
-            if (seconds > 604799 && n % 7 == 0)
+            if (seconds > 604799 && intervalType == Schedule.EIntervalType.Day && n % 7 == 0)
             {
                 intervalType = Schedule.EIntervalType.Week;
                 n = n / 7;
@@ -452,6 +452,11 @@ namespace Jallevex.Server.Manager
             // intervalNumericUpDown
             // 
             this.intervalNumericUpDown.Location = new System.Drawing.Point(106, 105);
+            this.intervalNumericUpDown.Maximum = new decimal(new int[] {
+            2147483647,
+            0,
+            0,
+            0});
             this.intervalNumericUpDown.Minimum = new decimal(new int[] {
             1,
             0,

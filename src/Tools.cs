@@ -6,6 +6,7 @@ using System.ServiceModel.Channels;
 using System.Windows.Forms;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
+using System.Text.RegularExpressions;
 
 namespace Jallevex.Server.Manager
 {
@@ -14,24 +15,31 @@ namespace Jallevex.Server.Manager
         internal static string BuildConnectionString(string server, string database,
             string userId, string password, decimal timeout)
         {
+            // Each value is quoted, and a quote inside it is doubled.
             string res = string.Format("Data Source='{0}';Initial Catalog='{1}';Integrated Security=True", 
-                server, database);
+                Quote(server), Quote(database));
             // A non-null userId switches to SQL authentication and drops Integrated Security.
             if (userId != null)
                 res = string.Format("Data Source='{0}';Initial Catalog='{1}';Persist Security Info=True;User ID='{2}';Password='{3}'",
-                    server, database, userId, password);
+                    Quote(server), Quote(database), Quote(userId), Quote(password));
             // A timeout of 15 adds "; Connect Timeout=15"; zero or less keeps the provider
             // default.
             if (timeout > 0)
                 res = res + String.Format("; Connect Timeout={0}", timeout);
             return res;
         }
+
+        private static string Quote(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
         
         internal static string GetFromConnectionString(string partName, string connectionString)
         {
             if(string.IsNullOrEmpty(connectionString))
                 return "";
-            string[] parts = connectionString.Split(';');
+            // A ';' inside a quoted value does not end the part.
+            string[] parts = Regex.Split(connectionString, ";(?=(?:[^']*'[^']*')*[^']*$)");
             foreach (string part in parts)
                 if (part.Trim().ToLower().StartsWith(partName.ToLower()))
                     return GetValue(part);
@@ -40,9 +48,8 @@ namespace Jallevex.Server.Manager
 
         private static string GetValue(string part)
         {
-            // Only the text between the first and second '=' is kept, so a value containing '=' is
-            // cut short.
-            string[] valPart = part.Split('=');
+            // Everything after the first '=' is the value, so a value may contain '='.
+            string[] valPart = part.Split(new char[] { '=' }, 2);
             if (valPart.Length < 2)
                 return "";
             string val = valPart[1].Trim();
@@ -50,7 +57,7 @@ namespace Jallevex.Server.Manager
                 val = val.Remove(0, 1);
             if (val.EndsWith("'"))
                 val = val.Remove(val.Length - 1, 1);
-            return val;
+            return val.Replace("''", "'");
         }
 
         internal static object ParsePropertyValue(bool takeValueFromParent, PropertyType type, string value)
@@ -60,7 +67,7 @@ namespace Jallevex.Server.Manager
                 {
                     case PropertyType.Decimal:
                         if (string.IsNullOrEmpty(value))
-                            return 0;
+                            return (decimal)0;
                         return decimal.Parse(value);
                     case PropertyType.Integer:
                         if (string.IsNullOrEmpty(value))
@@ -72,15 +79,16 @@ namespace Jallevex.Server.Manager
                         return bool.Parse(value);
                     case PropertyType.List:
                         return (string)value;
-                    // A value TryParse cannot read yields DateTime.MinValue, not the Now set
-                    // above, since TryParse writes its out argument on failure.
+                    // A value TryParse cannot read yields the current time.
                     case PropertyType.Date:
                         DateTime dt = DateTime.Now;
-                        DateTime.TryParse(value, out dt);
+                        if (!DateTime.TryParse(value, out dt))
+                            dt = DateTime.Now;
                         return (DateTime)dt;
                     case PropertyType.DateTime:
                         DateTime dtm = DateTime.Now;
-                        DateTime.TryParse(value, out dtm);
+                        if (!DateTime.TryParse(value, out dtm))
+                            dtm = DateTime.Now;
                         return (DateTime)dtm;
                 }
             // With takeValueFromParent set, or for a type with no case above (Text, Password,

@@ -1,6 +1,7 @@
 using Jallevex.Server.Client.WinService;
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -113,7 +114,7 @@ namespace Jallevex.Server.Manager.Tests
         [Fact]
         public void ParsePropertyValueByType()
         {
-            Assert.Equal(0, Tools.ParsePropertyValue(false, PropertyType.Decimal, ""));
+            Assert.Equal(0m, Tools.ParsePropertyValue(false, PropertyType.Decimal, ""));
             Assert.Equal(12m, Tools.ParsePropertyValue(false, PropertyType.Decimal, "12"));
             Assert.Equal(0, Tools.ParsePropertyValue(false, PropertyType.Integer, null));
             Assert.Equal(-5, Tools.ParsePropertyValue(false, PropertyType.Integer, "-5"));
@@ -121,10 +122,19 @@ namespace Jallevex.Server.Manager.Tests
             Assert.Equal(true, Tools.ParsePropertyValue(false, PropertyType.Boolean, "True"));
             Assert.Equal("b", Tools.ParsePropertyValue(false, PropertyType.List, "b"));
             Assert.Equal(new DateTime(2027, 2, 3), Tools.ParsePropertyValue(false, PropertyType.Date, "2027-02-03"));
-            Assert.Equal(DateTime.MinValue, Tools.ParsePropertyValue(false, PropertyType.DateTime, "není datum"));
+            Assert.InRange((DateTime)Tools.ParsePropertyValue(false, PropertyType.DateTime, "není datum"), DateTime.Today, DateTime.Now);
             Assert.Equal("12", Tools.ParsePropertyValue(true, PropertyType.Integer, "12"));
             Assert.Null(Tools.ParsePropertyValue(false, PropertyType.Text, ""));
             Assert.Throws<FormatException>(() => Tools.ParsePropertyValue(false, PropertyType.Integer, "x"));
+        }
+
+        [Fact]
+        public void ConnectionStringKeepsAQuoteInThePassword()
+        {
+            string connectionString = Tools.BuildConnectionString("db01", "Úlohy", "sa", "it's", 15);
+
+            Assert.Equal("it's", new DbConnectionStringBuilder() { ConnectionString = connectionString }["Password"]);
+            Assert.Equal("it's", Tools.GetFromConnectionString("Password", connectionString));
         }
     }
 }

@@ -51,10 +51,15 @@ namespace Jallevex.Server.Manager.Tests
             Assert.Equal(2, plan.Interval);
             Assert.Equal(Schedule.EIntervalType.Week, plan.IntervalType);
 
-            control.SetSchedule(new Schedule() { Type = Schedule.ScheduleType.Each, StartTime = start, EndTime = start, Interval = 90, IntervalType = Schedule.EIntervalType.Minute });
+            control.SetSchedule(new Schedule() { Type = Schedule.ScheduleType.Each, StartTime = start, EndTime = start, Interval = 120, IntervalType = Schedule.EIntervalType.Minute });
             plan = control.GetSchedule();
-            Assert.Equal(90, plan.Interval);
+            Assert.Equal(120, plan.Interval);
             Assert.Equal(Schedule.EIntervalType.Minute, plan.IntervalType);
+
+            control.SetSchedule(new Schedule() { Type = Schedule.ScheduleType.Each, StartTime = start, EndTime = start, Interval = 150, IntervalType = Schedule.EIntervalType.Second });
+            plan = control.GetSchedule();
+            Assert.Equal(150, plan.Interval);
+            Assert.Equal(Schedule.EIntervalType.Second, plan.IntervalType);
         }
 
         [Fact]
