@@ -92,8 +92,8 @@ namespace Jallevex.Server.Manager {
                 // cursor is set only when a form exists.
                 if (this.FindForm() != null)
                     this.FindForm().Cursor = Cursors.WaitCursor;
-                // This call runs on the UI thread, so the form is blocked until it returns; if it
-                // throws, the cursor is not reset.
+                // This call runs on the UI thread, so the form is blocked until it returns; a failed
+                // call is reported by ServiceHolder and returns, so the cursor is reset.
                 ServiceHolder.Instance.RunJobImedatelly(this.currentlyEditedJob);
                 if (this.FindForm() != null)
                     this.FindForm().Cursor = Cursors.Default;
