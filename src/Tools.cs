@@ -71,32 +71,32 @@ namespace Jallevex.Server.Manager
                         return decimal.Parse(value);
                     case PropertyType.Integer:
                         if (string.IsNullOrEmpty(value))
-                            return (int)0;
+                            return 0;
                         return int.Parse(value);
                     case PropertyType.Boolean:
                         if (string.IsNullOrEmpty(value))
-                            return (bool)false;
+                            return false;
                         return bool.Parse(value);
                     case PropertyType.List:
-                        return (string)value;
+                        return value;
                     // A value TryParse cannot read yields the current time.
                     case PropertyType.Date:
                         DateTime dt = DateTime.Now;
                         if (!DateTime.TryParse(value, out dt))
                             dt = DateTime.Now;
-                        return (DateTime)dt;
+                        return dt;
                     case PropertyType.DateTime:
                         DateTime dtm = DateTime.Now;
                         if (!DateTime.TryParse(value, out dtm))
                             dtm = DateTime.Now;
-                        return (DateTime)dtm;
+                        return dtm;
                 }
             // With takeValueFromParent set, or for a type with no case above (Text, Password,
             // Folder, File), the raw string is returned, and an empty string becomes null.
             if (value == "")
                 return null;
             else
-                return (string)value;
+                return value;
         }
     }
 }
