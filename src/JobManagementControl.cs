@@ -88,11 +88,11 @@ namespace Jallevex.Server.Manager {
         void jobStatusesTimer_Tick(object sender, EventArgs e)
         {
             // A null result skips the whole tick, leaving the last shown values in place.
-            Dictionary<Guid, JobStatusInfo> x = ServiceHolder.Instance.GetJobStatusesEx();
-            if (x != null)
+            Dictionary<Guid, JobStatusInfo> jobStatuses = ServiceHolder.Instance.GetJobStatusesEx();
+            if (jobStatuses != null)
             {
-                foreach (KeyValuePair<Guid, JobStatusInfo> y in x) {
-                    this.ChangeJobStatus(y.Key, y.Value);
+                foreach (KeyValuePair<Guid, JobStatusInfo> jobStatus in jobStatuses) {
+                    this.ChangeJobStatus(jobStatus.Key, jobStatus.Value);
                 }
             }
 
@@ -221,7 +221,7 @@ namespace Jallevex.Server.Manager {
 
             // Sorts by cName programmatically, even though user sorting on that column is turned
             // off.
-            jobDataGridView.Sort(jobDataGridView.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
+            jobDataGridView.Sort(jobDataGridView.Columns["cName"], System.ComponentModel.ListSortDirection.Ascending);
 
             int index = 0;
             foreach (DataGridViewRow row in this.jobDataGridView.Rows)
@@ -255,11 +255,11 @@ namespace Jallevex.Server.Manager {
         /// Indexes depend on the image list order: 0 running, 1 waiting, anything other than
         /// Running or Idle uses 2.
         /// </summary>
-        private Image GetStatusIcon(Job.JobStatus jobJobStatus)
+        private Image GetStatusIcon(Job.JobStatus status)
         {
-            if (jobJobStatus == Job.JobStatus.Running)
+            if (status == Job.JobStatus.Running)
                 return imageList.Images[0];
-            else if (jobJobStatus == Job.JobStatus.Idle)
+            else if (status == Job.JobStatus.Idle)
                 return imageList.Images[1];
             else
                 return imageList.Images[2];
@@ -280,7 +280,7 @@ namespace Jallevex.Server.Manager {
                     copiedJob = (Job)row.Cells["cJob"].Value;
                     ContextMenu menu = new ContextMenu();
                     menu.MenuItems.Add(new MenuItem("Kopírovat"));
-                    menu.MenuItems[0].Click += new EventHandler(JobManagementControl_Click);
+                    menu.MenuItems[0].Click += new EventHandler(copyMenuItem_Click);
                     menu.Show(jobDataGridView, new Point(e.X, e.Y));
                 }
             }
@@ -295,7 +295,7 @@ namespace Jallevex.Server.Manager {
             this.jobEditControl.SetJobForEdit((Job)row.Cells["cJob"].Value);
         }
 
-        void JobManagementControl_Click(object sender, EventArgs e)
+        void copyMenuItem_Click(object sender, EventArgs e)
         {
             if (copiedJob != null)
             {

@@ -108,7 +108,7 @@ namespace Jallevex.Server.Manager.Tests
         {
             Ui.OnWindow(x => x is CopyForm, inDialog);
             typeof(JobManagementControl).GetField("copiedJob", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, SelectedJob());
-            typeof(JobManagementControl).GetMethod("JobManagementControl_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
+            typeof(JobManagementControl).GetMethod("copyMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
         }
 
         [Fact]
