@@ -122,8 +122,8 @@ namespace Jallevex.Server.Manager
             hourPicker.Value = DateTime.Today;
             hourListBox.Items.Clear();
             
-            // Assumes exactly the seven days from GetDays are in the list.
-            for (int i = 0; i < 7; i++) 
+            // Assumes the list holds exactly the days Initialize added.
+            for (int i = 0; i < days.Length; i++) 
             {
                 this.dayCheckedListBox.SetItemChecked(i, false);
             }
@@ -225,11 +225,10 @@ namespace Jallevex.Server.Manager
         /// </summary>
         public static Day[] GetDays()
         {
-            Day[] days = new Day[]{ new Day(){DayName = "Pondělí", DayNumber = 1}, new Day(){DayName = "Úterý", DayNumber = 2},
+            return new Day[]{ new Day(){DayName = "Pondělí", DayNumber = 1}, new Day(){DayName = "Úterý", DayNumber = 2},
                 new Day() {DayName = "Středa", DayNumber = 3}, new Day() {DayName = "Čtvrtek", DayNumber = 4}, 
                 new Day() {DayName = "Pátek", DayNumber = 5}, new Day() {DayName = "Sobota", DayNumber = 6}, 
                 new Day() {DayName = "Neděle", DayNumber = 7} };
-            return days;
         }
 
         /// <summary>
